@@ -108,7 +108,7 @@ namespace WelleZa
                                 WebRequest request = WebRequest.Create((string)parameters.GetValue(0));
                                 if (proxyCredentials != null)
                                 {
-                                    request.Proxy.Credentials = proxyCredentials;
+                                    request.Proxy = new CredentialsProxy(request.Proxy, proxyCredentials);
                                 }
                                 else if (useDefaultProxy)
                                 {
@@ -121,7 +121,7 @@ namespace WelleZa
                                     request.Timeout = (int)parameters.GetValue(1) * 1000;
                                 trace.Log(LoggingLevel.information, "Timeout set to " + (request.Timeout / 1000) + " seconds");
                                 theCurrentRequest = request;
-                                WebResponse resp = request.GetResponse();
+                                WebResponse resp = request.GetResponseAsync().GetAwaiter().GetResult();
                                 theCurrentRequest = null;
                                 resp.Close();
                                 retval = Result.TestPassed;
@@ -235,6 +235,30 @@ namespace WelleZa
         {
             description = "Creates an internet tester to automate access web services.";
             inParameters = null;
+        }
+    }
+
+    // the default proxy with the tester's proxy credentials, leaving the shared default proxy as it is
+    class CredentialsProxy : IWebProxy
+    {
+        IWebProxy proxy;
+
+        public CredentialsProxy(IWebProxy proxy, ICredentials credentials)
+        {
+            this.proxy = proxy;
+            Credentials = credentials;
+        }
+
+        public ICredentials Credentials { get; set; }
+
+        public Uri GetProxy(Uri destination)
+        {
+            return proxy.GetProxy(destination);
+        }
+
+        public bool IsBypassed(Uri host)
+        {
+            return proxy.IsBypassed(host);
         }
     }
 
