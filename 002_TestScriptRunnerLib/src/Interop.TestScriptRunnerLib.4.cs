@@ -79,6 +79,9 @@ namespace TestScriptRunnerLib {
     // Local Delegates
 
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _ITraceEvents_LogEventHandler([System.Runtime.InteropServices.InAttribute()] string FileName, [System.Runtime.InteropServices.InAttribute()] uint lineNumber, [System.Runtime.InteropServices.InAttribute()] long Time, [System.Runtime.InteropServices.InAttribute()] double seconds, [System.Runtime.InteropServices.InAttribute()] TestScriptRunnerLib.LoggingLevel Level, [System.Runtime.InteropServices.InAttribute()] string variableName, [System.Runtime.InteropServices.InAttribute()] string message);
+
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _ITraceEvents_LogClearEventHandler();
 
     // Local Enumerations

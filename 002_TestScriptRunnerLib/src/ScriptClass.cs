@@ -76,7 +76,7 @@ namespace TestScriptRunnerLib {
         public virtual extern void Abort();
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Reset();
+        extern void IBatchQueueItem.Reset();
         
         /// <summary>
         /// Explicit implementation, so PauseOnError can only be reached through an IBatchQueueItem
@@ -89,5 +89,27 @@ namespace TestScriptRunnerLib {
             [param: In()]
             set;
         }
+
+        /// <summary>
+        /// The script's events and its trace. Adding a handler reaches the provider that the event
+        /// interface's ComEventInterface attribute names.
+        /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _IScriptEvents_ExecutedEventHandler Executed;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _IScriptEvents_ResultsResetEventHandler ResultsReset;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _IScriptEvents_StartedEventHandler Started;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _IScriptEvents_ResetEventHandler Reset;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _ITraceEvents_LogEventHandler Log;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _ITraceEvents_LogClearEventHandler LogClear;
     }
 }
