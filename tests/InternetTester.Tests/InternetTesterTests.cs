@@ -13,12 +13,6 @@ namespace WelleZa.Tests
 {
     public class InternetTesterTests
     {
-        class RecordingTrace : ITrace
-        {
-            public readonly List<string> Lines = new List<string>();
-            public void Log(LoggingLevel Level, string String) { lock (Lines) Lines.Add(Level + " " + String); }
-        }
-
         readonly RecordingTrace trace = new RecordingTrace();
         readonly ITester tester;
 
@@ -29,15 +23,12 @@ namespace WelleZa.Tests
             Assert.True(tester.Open(new object[0]));
         }
 
-        // the action number by its name, as the host finds it through ActionCount and Actions
-        string Name(uint number) => (string)tester.GetType().GetMethod("get_Actions").Invoke(tester, new object[] { number });
+        string Name(uint number) => TesterHost.ActionName(tester, number);
 
         Result Run(string action, params object[] parameters)
         {
-            uint n = 0;
-            while (Name(n) != action) n++;
             Array values;
-            Result result = tester.Execute(n, parameters, out values);
+            Result result = tester.Execute(TesterHost.ActionNumber(tester, action), parameters, out values);
             Assert.Null(values);
             return result;
         }

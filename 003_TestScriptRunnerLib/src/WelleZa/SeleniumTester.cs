@@ -964,10 +964,7 @@ namespace WelleZa
                                {
                                    string selectLocator = (string)parameters.GetValue(0);
 
-                                   // Unlike GetSelectedIndexes and GetSelectedLabels, this wraps
-                                   // the whole returned array as the single element of values. The
-                                   // caller gets one element, not one per id.
-                                   values = new object[]{myISelenium.GetSelectedIds(selectLocator)} ;
+                                   values = SetValuesArray(myISelenium.GetSelectedIds(selectLocator));
                                    return Result.TestPassed;
                                }
                                myTrace.Log(LoggingLevel.severe, "Invalid parameters expected string");
