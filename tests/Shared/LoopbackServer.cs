@@ -8,17 +8,20 @@ using System.Threading.Tasks;
 namespace WelleZa.Tests
 {
     // A small HTTP server on 127.0.0.1: each request is answered by the handler, given the request
-    // line and the headers, with a status line such as "200 OK", extra header lines and a delay.
+    // line and the headers, with a status line such as "200 OK", extra header lines and a delay,
+    // and the body.
     sealed class LoopbackServer : IDisposable
     {
         public delegate string Handler(string requestLine, Dictionary<string, string> headers, out string extraHeaders, out int delayMs);
 
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         readonly Handler handler;
+        readonly byte[] body;
 
-        public LoopbackServer(Handler handler)
+        public LoopbackServer(Handler handler, string body = "ok")
         {
             this.handler = handler;
+            this.body = Encoding.UTF8.GetBytes(body);
             listener.Start();
             Task.Run(Accept);
         }
@@ -75,8 +78,9 @@ namespace WelleZa.Tests
                     int delay;
                     string status = handler(lines.Length > 0 ? lines[0] : "", headers, out extra, out delay);
                     await Task.Delay(delay);
-                    byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\n" + extra + "Content-Length: 2\r\nConnection: close\r\n\r\nok");
+                    byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\n" + extra + "Content-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
                     await stream.WriteAsync(reply, 0, reply.Length);
+                    await stream.WriteAsync(body, 0, body.Length);
                 }
                 catch (Exception)
                 {
