@@ -2,7 +2,8 @@
 // It creates the plug-in's creator, creates tester 0, gives it a trace, opens it with the
 // parameters before the first ":", runs each action that follows a ":" and closes the tester.
 //   dotnet run --project examples/InternetTesterHost -- : OpenURL http://127.0.0.1:8000/ 5
-// A whole number is passed as an int, true or false as a bool, anything else as a string.
+// Each argument gets the type that the tester documents at its position (ConstructorDocumentation
+// for Open, ActionDocumentation for an action): an int for int, a bool for bool, else a string.
 using System;
 using System.Collections.Generic;
 using TestScriptRunnerLib;
@@ -27,29 +28,32 @@ namespace WelleZa.Examples
 #else
             ITesterCreator1 creator = new WelleZa.InternetTesterCreator();
 #endif
-            List<List<object>> groups = new List<List<object>> { new List<object>() };
+            List<List<string>> groups = new List<List<string>> { new List<string>() };
             foreach (string arg in args)
             {
                 if (arg == ":")
-                    groups.Add(new List<object>());
+                    groups.Add(new List<string>());
                 else
-                    groups[groups.Count - 1].Add(Parameter(arg));
+                    groups[groups.Count - 1].Add(arg);
             }
 
             ITester tester = creator.create(0);
             Console.WriteLine("Tester " + tester.TesterType + " " + creator.Version);
             tester.SetTrace(new ConsoleTrace());
-            if (!tester.Open(groups[0].ToArray()))
+            string description;
+            Array inParameters, outParameters;
+            ((ITester2)tester).ConstructorDocumentation(out description, out inParameters);
+            if (!tester.Open(Parameters(groups[0], inParameters)))
             {
                 Console.WriteLine("Open: false");
                 return 1;
             }
             for (int g = 1; g < groups.Count; g++)
             {
-                List<object> action = groups[g];
+                List<string> action = groups[g];
                 if (action.Count == 0)
                     continue;
-                string name = action[0].ToString();
+                string name = action[0];
                 uint number = ActionNumber(tester, name);
                 if (number == tester.ActionCount)
                 {
@@ -58,8 +62,9 @@ namespace WelleZa.Examples
                     return 2;
                 }
                 Console.WriteLine(name + " " + string.Join(" ", action.GetRange(1, action.Count - 1)));
+                tester.ActionDocumentation(number, out description, out inParameters, out outParameters);
                 Array values;
-                Result result = tester.Execute(number, action.GetRange(1, action.Count - 1).ToArray(), out values);
+                Result result = tester.Execute(number, Parameters(action.GetRange(1, action.Count - 1), inParameters), out values);
                 Console.WriteLine("Result: " + result);
                 if (values != null)
                 {
@@ -71,15 +76,24 @@ namespace WelleZa.Examples
             return 0;
         }
 
-        static object Parameter(string arg)
+        // An entry such as "string locator", "[int timeoutSec=3-]" or "[bool useDefault=true]"
+        // begins with its type word; a position with no entry takes a string.
+        static object[] Parameters(List<string> args, Array documentation)
         {
-            int number;
-            bool flag;
-            if (int.TryParse(arg, out number))
-                return number;
-            if (bool.TryParse(arg, out flag))
-                return flag;
-            return arg;
+            object[] parameters = new object[args.Count];
+            for (int i = 0; i < args.Count; i++)
+            {
+                string type = "string";
+                if (documentation != null && i < documentation.Length)
+                    type = ((string)documentation.GetValue(i)).TrimStart('[').Split(' ')[0];
+                if (type == "int")
+                    parameters[i] = int.Parse(args[i]);
+                else if (type == "bool")
+                    parameters[i] = bool.Parse(args[i]);
+                else
+                    parameters[i] = args[i];
+            }
+            return parameters;
         }
 
         // The host reads the Actions property through COM; the plug-ins answer it with get_Actions.

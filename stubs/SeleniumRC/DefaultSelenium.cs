@@ -14,6 +14,7 @@ namespace Selenium
     public class DefaultSelenium : ISelenium
     {
         readonly HttpClient client = new HttpClient();
+        readonly object commandLock = new object();
         readonly string driverUrl;
         readonly string browserString;
         readonly string browserURL;
@@ -38,23 +39,27 @@ namespace Selenium
             sessionId = null;
         }
 
+        // the server matches each reply to the command it runs, so a command waits for the reply to the one before it
         string GetString(string command, params string[] args)
         {
-            StringBuilder form = new StringBuilder("cmd=" + Uri.EscapeDataString(command));
-            for (int i = 0; i < args.Length; i++)
-                form.Append("&" + (i + 1) + "=" + Uri.EscapeDataString(args[i] ?? ""));
-            if (sessionId != null)
-                form.Append("&sessionId=" + Uri.EscapeDataString(sessionId));
-            StringContent content = new StringContent(form.ToString(), Encoding.UTF8, "application/x-www-form-urlencoded");
-            using (HttpResponseMessage response = client.PostAsync(driverUrl, content).GetAwaiter().GetResult())
+            lock (commandLock)
             {
-                response.EnsureSuccessStatusCode();
-                string reply = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
-                if (reply == "OK")
-                    return "";
-                if (reply.StartsWith("OK,"))
-                    return reply.Substring(3);
-                throw new Exception(reply);
+                StringBuilder form = new StringBuilder("cmd=" + Uri.EscapeDataString(command));
+                for (int i = 0; i < args.Length; i++)
+                    form.Append("&" + (i + 1) + "=" + Uri.EscapeDataString(args[i] ?? ""));
+                if (sessionId != null)
+                    form.Append("&sessionId=" + Uri.EscapeDataString(sessionId));
+                StringContent content = new StringContent(form.ToString(), Encoding.UTF8, "application/x-www-form-urlencoded");
+                using (HttpResponseMessage response = client.PostAsync(driverUrl, content).GetAwaiter().GetResult())
+                {
+                    response.EnsureSuccessStatusCode();
+                    string reply = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
+                    if (reply == "OK")
+                        return "";
+                    if (reply.StartsWith("OK,"))
+                        return reply.Substring(3);
+                    throw new Exception(reply);
+                }
             }
         }
 

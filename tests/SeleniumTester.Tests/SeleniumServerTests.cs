@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 using TestScriptRunnerLib;
 using Xunit;
 
@@ -19,17 +21,22 @@ namespace WelleZa.Tests
 <a id=""first"" href=""#first"">First</a> <a id=""second"" href=""#second"">Second</a>
 </body></html>";
 
-        readonly LoopbackServer site = new LoopbackServer((string line, Dictionary<string, string> h, out string x, out int d) =>
-        {
-            x = "Content-Type: text/html; charset=utf-8\r\n";
-            d = 0;
-            return "200 OK";
-        }, Page);
+        readonly ManualResetEventSlim slowAsked = new ManualResetEventSlim();
+        readonly LoopbackServer site;
         readonly RecordingTrace trace = new RecordingTrace();
         readonly ITester tester;
 
         public SeleniumServerTests()
         {
+            // /slow answers after 4 s
+            site = new LoopbackServer((string line, Dictionary<string, string> h, out string x, out int d) =>
+            {
+                x = "Content-Type: text/html; charset=utf-8\r\n";
+                d = line.Contains("/slow") ? 4000 : 0;
+                if (d > 0)
+                    slowAsked.Set();
+                return "200 OK";
+            }, Page);
             tester = new SeleniumTesterCreator().create(0);
             tester.SetTrace(trace);
         }
@@ -100,17 +107,24 @@ namespace WelleZa.Tests
         }
 
         [Fact]
-        public void CloseAndAbortEndTheSession()
+        public void CloseEndsTheSession()
         {
             Array values;
             Assert.True(Open(), string.Join("\n", trace.Lines));
             Assert.Equal(Result.TestPassed, Run("Open", out values, site.Url("/")));
             Assert.True(tester.Close());
             Assert.Equal(Result.TestError, Run("GetTitle", out values));
+        }
 
+        [Fact]
+        public void AbortWhileAnActionRunsLetsItFinishThenEndsTheSession()
+        {
+            Array values;
             Assert.True(Open(), string.Join("\n", trace.Lines));
-            Assert.Equal(Result.TestPassed, Run("GetTitle", out values));
+            Task<Result> running = Task.Run(() => { Array v; return Run("Open", out v, site.Url("/slow")); });
+            Assert.True(slowAsked.Wait(30000));
             tester.Abort();
+            Assert.Equal(Result.TestPassed, running.Result);
             Assert.Equal(Result.TestError, Run("GetTitle", out values));
         }
     }
