@@ -611,7 +611,7 @@ namespace WelleZa
                                    myISelenium.Click(locator);
                                    // The timeout is passed as a string holding milliseconds, as
                                    // the library's wait methods expect.
-                                   myISelenium.WaitForPageToLoad("3000");
+                                   myISelenium.WaitForPageToLoad("30000");
                                    return Result.TestPassed;
                                }
                                myTrace.Log(LoggingLevel.severe, "Invalid parameters expected string");
@@ -623,10 +623,9 @@ namespace WelleZa
                                    string coordString = (string)parameters.GetValue(1);
 
                                    myISelenium.ClickAt(locator, coordString);
-                                   // This variant waits with a different millisecond value from
-                                   // the other AndWait cases. Changing any of these strings
-                                   // changes how long a slow page may take before the action
-                                   // reports TestFailed.
+                                   // All AndWait cases wait with the same millisecond value.
+                                   // Changing any of these strings changes how long a slow page
+                                   // may take before the action reports TestFailed.
                                    myISelenium.WaitForPageToLoad("30000");
                                    return Result.TestPassed;
                                }
@@ -720,7 +719,7 @@ namespace WelleZa
                                    string locator = (string)parameters.GetValue(0);
 
                                    myISelenium.DoubleClick(locator);
-                                   myISelenium.WaitForPageToLoad("3000");
+                                   myISelenium.WaitForPageToLoad("30000");
                                    return Result.TestPassed;
                                }
                                myTrace.Log(LoggingLevel.severe, "Invalid parameters expected string");
@@ -732,7 +731,7 @@ namespace WelleZa
                                    string coordString = (string)parameters.GetValue(1);
 
                                    myISelenium.DoubleClickAt(locator, coordString);
-                                   myISelenium.WaitForPageToLoad("3000");
+                                   myISelenium.WaitForPageToLoad("30000");
                                    return Result.TestPassed;
                                }
                                myTrace.Log(LoggingLevel.severe, "Invalid parameters expected string,string");
