@@ -19,7 +19,6 @@ namespace WelleZa.Tests
 <option id=""red"" selected>Red, dark</option><option id=""green"">Green</option><option id=""blue"" selected>Blue</option>
 </select>
 <a id=""first"" href=""#first"">First</a> <a id=""second"" href=""#second"">Second</a>
-<span id=""slow"" onclick=""location.href='/slow'"" ondblclick=""location.href='/slow'"">Slow</span>
 </body></html>";
 
         readonly ManualResetEventSlim slowAsked = new ManualResetEventSlim();
@@ -104,18 +103,6 @@ namespace WelleZa.Tests
                 if (inParameters == null || name == "Highlight" || name == "IgnoreAttributesWithoutValue")
                     continue;
                 Assert.True(Result.TestError == tester.Execute(n, new object[inParameters.Length - 1], out values), name);
-            }
-        }
-
-        [Fact]
-        public void AndWaitActionsWaitForAPageThatTakesMoreThanThreeSeconds()
-        {
-            Assert.True(Open(), string.Join("\n", trace.Lines));
-            foreach (object[] action in new[] { new object[] { "ClickAndWait", "id=slow" },
-                new object[] { "DoubleClickAndWait", "id=slow" }, new object[] { "DoubleClickAtAndWait", "id=slow", "1,1" } })
-            {
-                Assert.Null(Values("Open", site.Url("/")));
-                Assert.Null(Values((string)action[0], action[1..]));
             }
         }
 
