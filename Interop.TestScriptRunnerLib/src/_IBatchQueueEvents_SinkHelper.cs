@@ -27,46 +27,46 @@ namespace TestScriptRunnerLib
         #region _IBatchQueueEvents Members
         
         /// <summary>
-        /// ScriptID is passed to the handler unchanged. An exception thrown by the handler
+        /// Id is passed to the handler unchanged. An exception thrown by the handler
         /// propagates back out of this call to the runner.
         /// </summary>
-        public void Started(uint ScriptID)
+        public void Started(uint Id)
         {
             if ((this.m_StartedDelegate != null))
             {
-                this.m_StartedDelegate(ScriptID);
+                this.m_StartedDelegate(Id);
             }
         }
         
-        public void Finished(uint ScriptID)
+        public void Finished(uint Id)
         {
             if ((this.m_FinishedDelegate != null))
             {
-                this.m_FinishedDelegate(ScriptID);
+                this.m_FinishedDelegate(Id);
             }
         }
         
-        public void Added(uint ScriptID)
+        public void Added(uint Id)
         {
             if ((this.m_AddedDelegate != null))
             {
-                this.m_AddedDelegate(ScriptID);
+                this.m_AddedDelegate(Id);
             }
         }
         
-        public void Removed(uint ScriptID)
+        public void Removed(uint Id)
         {
             if ((this.m_RemovedDelegate != null))
             {
-                this.m_RemovedDelegate(ScriptID);
+                this.m_RemovedDelegate(Id);
             }
         }
         
-        public void Moved(uint ScriptID)
+        public void Moved(uint Id)
         {
             if ((this.m_MovedDelegate != null))
             {
-                this.m_MovedDelegate(ScriptID);
+                this.m_MovedDelegate(Id);
             }
         }
         #endregion

@@ -25,11 +25,11 @@ namespace TestScriptRunnerLib
         /// Only Executed passes an ID. Started, Reset and ResultsReset carry no arguments, so their
         /// handlers take none.
         /// </summary>
-        public void Executed(uint ID)
+        public void Executed(uint ScriptItemId)
         {
             if ((this.m_ExecutedDelegate != null))
             {
-                this.m_ExecutedDelegate(ID);
+                this.m_ExecutedDelegate(ScriptItemId);
             }
         }
         

@@ -21,11 +21,11 @@ namespace TestScriptRunnerLib
         /// Without a handler the entry is dropped silently. With one, the handler runs
         /// synchronously, so the runner's call waits for it.
         /// </summary>
-        public void Log(string ModulePath, uint Line, long TimeTag, double ElapsedMs, TestScriptRunnerLib.LoggingLevel Level, string KnownError, string Text)
+        public void Log(string FileName, uint lineNumber, long Time, double seconds, TestScriptRunnerLib.LoggingLevel Level, string variableName, string message)
         {
             if ((this.m_LogDelegate != null))
             {
-                this.m_LogDelegate(ModulePath, Line, TimeTag, ElapsedMs, Level, KnownError, Text);
+                this.m_LogDelegate(FileName, lineNumber, Time, seconds, Level, variableName, message);
             }
         }
         
