@@ -3,12 +3,12 @@ namespace TestScriptRunnerLib {
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// TypeLibType 4288 combines the Dual, NonExtensible and Dispatchable flags. Members can be
+    /// TypeLibType combines the Dual, NonExtensible and Dispatchable flags. Members can be
     /// reached through the vtable or through IDispatch by DispId, so the declaration order below
     /// must match the native vtable order exactly. Reordering, inserting or removing a member
     /// shifts every later slot and makes calls land on the wrong native method.
     /// </summary>
-    [ComImport, TypeLibType(((short)(4288))), Guid("6DF48B27-3A9C-4EBB-A225-17AB538D419F")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("6DF48B27-3A9C-4EBB-A225-17AB538D419F")]
     public interface IApplicationManager1 : IApplicationManager {
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace TestScriptRunnerLib {
     /// Same dual, non-extensible layout as above, so the vtable order of these members must be
     /// preserved.
     /// </summary>
-    [ComImport, TypeLibType(((short)(4288))), Guid("ABC83D1B-BF84-4844-8E92-D9AE931458DB")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("ABC83D1B-BF84-4844-8E92-D9AE931458DB")]
     public interface IBatchQueue {
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace TestScriptRunnerLib {
     /// interface only carries the vtable slots it declares itself. The inherited ones are not laid
     /// out ahead of its own.
     /// </summary>
-    [ComImport, TypeLibType(((short)(4288))), Guid("6A514573-B03A-42A2-829C-90A55E141C77")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("6A514573-B03A-42A2-829C-90A55E141C77")]
     public interface IBatchQueueItem {
 
         [DispId(3)]
@@ -336,7 +336,7 @@ namespace TestScriptRunnerLib {
     /// Redeclares every member of IBatchQueueItem together with the new ones, in full vtable order.
     /// Version and Description come first, so their slots precede Execute in the native layout.
     /// </summary>
-    [ComImport, Guid("F4108A91-3C48-4C36-8955-715E60558B4B"), TypeLibType(((short)(4288)))]
+    [ComImport, Guid("F4108A91-3C48-4C36-8955-715E60558B4B"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IBatchQueueItem1 : IBatchQueueItem {
 
         [DispId(1)]
@@ -432,7 +432,7 @@ namespace TestScriptRunnerLib {
     /// Again restates the whole inherited member list in order before adding VersionUnderTest. Slot
     /// positions depend on this full repetition, not on the C# inheritance.
     /// </summary>
-    [ComImport, TypeLibType(((short)(4288))), Guid("6FEF2837-9750-413F-90E3-869E81078959")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("6FEF2837-9750-413F-90E3-869E81078959")]
     public interface IBatchQueueItem2 : IBatchQueueItem1 {
 
         [DispId(1)]

@@ -3,10 +3,10 @@ namespace TestScriptRunnerLib {
     
     
     /// <summary>
-    /// TypeLibType 2 is TypeLibTypeFlags.FCanCreate, so the class can be created directly with new,
+    /// TypeLibTypeFlags.FCanCreate lets the class be created directly with new,
     /// which activates the COM object registered under the Guid below.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("TestScriptRunnerLib._IBatchQueueEvents\0TestScriptRunnerLib._ITraceEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("25BD8987-1718-4605-9090-727AF363ED72")]
@@ -179,7 +179,7 @@ namespace TestScriptRunnerLib {
     /// This Guid is the interface IID that QueryInterface asks for. It must match the type library.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("A21858C2-DD6C-4644-9CD4-211630F58834")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IApplicationManager {
         

@@ -5,11 +5,11 @@ namespace TestScriptRunnerLib
 
 
 	/// <summary>
-	/// TypeLibType(4288) combines the FDual, FNonExtensible and FDispatchable flags. These
+	/// TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable) combines the FDual, FNonExtensible and FDispatchable flags. These
 	/// interfaces can therefore be called both through the vtable and through IDispatch by DispId.
 	/// The same value is used on every interface in this file.
 	/// </summary>
-	[ComImport, TypeLibType(4288), Guid("B707DD1F-A012-488A-ACD9-8A668395C3CC")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("B707DD1F-A012-488A-ACD9-8A668395C3CC")]
 	public interface IBatchQueueItemCreator
 	{
 		[DispId(1)]
@@ -49,7 +49,7 @@ namespace TestScriptRunnerLib
 		}
 	}
 
-	[ComImport, TypeLibType(4288), Guid("1293AA76-9F7C-4358-B38F-E3EC29B69AA3")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("1293AA76-9F7C-4358-B38F-E3EC29B69AA3")]
 	public interface IBatchQueueRunner
 	{
 		[DispId(1)]
@@ -158,7 +158,7 @@ namespace TestScriptRunnerLib
 	/// native interface are declared. A gap does not matter for dispatch, but it must not be closed
 	/// up by renumbering.
 	/// </summary>
-	[ComImport, TypeLibType(4288), Guid("65031B08-B264-4FE8-84CE-BC8A210AC2FC")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("65031B08-B264-4FE8-84CE-BC8A210AC2FC")]
 	public interface IScript
 	{
 		/// <summary>
@@ -195,7 +195,7 @@ namespace TestScriptRunnerLib
 		void VariableDetails([In] uint Index, [MarshalAs(UnmanagedType.BStr)] out string pName, [MarshalAs(UnmanagedType.BStr)] out string pTextValue);
 	}
 
-	[ComImport, TypeLibType(4288), Guid("D28F3ACD-2782-4196-976A-FA931B98AC1E")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("D28F3ACD-2782-4196-976A-FA931B98AC1E")]
 	public interface IScriptItem
 	{
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
@@ -221,7 +221,7 @@ namespace TestScriptRunnerLib
 		void ClearAllBreakpoints();
 	}
 
-	[ComImport, Guid("453F94D6-2B73-4FF2-8F39-E75216ECCEA7"), TypeLibType(4288)]
+	[ComImport, Guid("453F94D6-2B73-4FF2-8F39-E75216ECCEA7"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface IScriptProxy
 	{
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
@@ -240,7 +240,7 @@ namespace TestScriptRunnerLib
 		void SetSerialParameters([In, MarshalAs(UnmanagedType.BStr)] string Type, [In, MarshalAs(UnmanagedType.BStr)] string parameters);
 	}
 
-	[ComImport, Guid("5BD62C45-47CF-4E12-87B4-A4AB34CB0419"), TypeLibType(4288)]
+	[ComImport, Guid("5BD62C45-47CF-4E12-87B4-A4AB34CB0419"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface ITester
 	{
 		[DispId(1)]
@@ -300,7 +300,7 @@ namespace TestScriptRunnerLib
 	/// new redeclarations hide the inherited members, so calls made through this interface go to
 	/// these slots.
 	/// </summary>
-	[ComImport, Guid("E05D6237-E80F-4A08-9CAD-EBA37CF8C951"), TypeLibType(4288)]
+	[ComImport, Guid("E05D6237-E80F-4A08-9CAD-EBA37CF8C951"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface ITester1 : ITester
 	{
 		[DispId(1)]
@@ -354,7 +354,7 @@ namespace TestScriptRunnerLib
 		void scriptDirectory([In, MarshalAs(UnmanagedType.BStr)] string dir);
 	}
 
-	[ComImport, Guid("5AD5CFD0-6B6F-49F2-8925-25E9A5328108"), TypeLibType(4288)]
+	[ComImport, Guid("5AD5CFD0-6B6F-49F2-8925-25E9A5328108"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface ITester2 : ITester1
 	{
 		[DispId(1)]

@@ -7,7 +7,7 @@ namespace TestScriptRunnerLib
     /// Base tester contract; derived interfaces redeclare these members in this exact order to keep
     /// the vtable layout.
     /// </summary>
-    [TypeLibType((short) 0xc0), Guid("5BD62C45-47CF-4E12-87B4-A4AB34CB0419"), ComVisible(true), CLSCompliant(false), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible), Guid("5BD62C45-47CF-4E12-87B4-A4AB34CB0419"), ComVisible(true), CLSCompliant(false), ComImport]
     public interface ITester
     {
         [DispId(1)]

@@ -9,7 +9,7 @@ namespace TestScriptRunnerLib
     /// </summary>
     [CLSCompliant(false), ComVisible(true)]
     [Guid("E05D6237-E80F-4A08-9CAD-EBA37CF8C951")]
-    [TypeLibType((short) 0xc0)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible)]
     [ComImport]
     public interface ITester1 : ITester
     {

@@ -9,7 +9,7 @@ namespace TestScriptRunnerLib
     /// </summary>
     [Guid("5AD5CFD0-6B6F-49F2-8925-25E9A5328108")]
     [CLSCompliant(false), ComVisible(true)]
-    [TypeLibType((short) 0xc0)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible)]
     [ComImport]
     public interface ITester2 : ITester1, ITester
     {

@@ -6,7 +6,7 @@ namespace TestScriptRunnerLib
     /// <summary>
     /// Base factory contract; ComImport binds it to an existing COM type by this Guid.
     /// </summary>
-    [Guid("B1FB4E3E-F9D9-42A6-BFA3-47862C37A053"), CLSCompliant(false), TypeLibType((short) 0xc0), ComVisible(true), ComImport]
+    [Guid("B1FB4E3E-F9D9-42A6-BFA3-47862C37A053"), CLSCompliant(false), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible), ComVisible(true), ComImport]
     public interface ITesterCreator
     {
         [DispId(1)]

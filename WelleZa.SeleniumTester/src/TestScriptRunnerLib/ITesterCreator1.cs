@@ -8,7 +8,7 @@ namespace TestScriptRunnerLib
     /// </summary>
     [Guid("0D274AEE-BCAF-4FA2-9985-5286D5499DEA")]
     [CLSCompliant(false), ComVisible(true)]
-    [TypeLibType((short) 0xc0)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible)]
     [ComImport]
     public interface ITesterCreator1 : ITesterCreator
     {

@@ -6,7 +6,7 @@ namespace TestScriptRunnerLib
     /// <summary>
     /// Log sink handed to testers through SetTrace.
     /// </summary>
-    [Guid("6002B1C0-EE20-4D9D-9E05-2EC8A20B5E66"), TypeLibType((short) 0xc0), ComVisible(true), ComImport, CLSCompliant(false)]
+    [Guid("6002B1C0-EE20-4D9D-9E05-2EC8A20B5E66"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible), ComVisible(true), ComImport, CLSCompliant(false)]
     public interface ITrace
     {
         /// <summary>
