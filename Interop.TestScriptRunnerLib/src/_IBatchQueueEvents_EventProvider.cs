@@ -22,7 +22,7 @@ namespace TestScriptRunnerLib
             IConnectionPoint tempConnectionPoint = null;
             Guid tempGuid = new Guid(new byte[] {94,120,47,75,233,99,81,79,178,48,129,39,223,237,6,87 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint) tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         public event _IBatchQueueEvents_StartedEventHandler Started

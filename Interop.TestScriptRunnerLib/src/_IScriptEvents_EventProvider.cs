@@ -21,7 +21,7 @@ namespace TestScriptRunnerLib
             IConnectionPoint tempConnectionPoint = null;
             Guid tempGuid = new Guid(new byte[] {199,158,1,6,66,153,234,69,130,69,244,19,60,47,27,54 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint) tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         public event _IScriptEvents_ExecutedEventHandler Executed

@@ -22,7 +22,7 @@ namespace TestScriptRunnerLib
             IConnectionPoint tempConnectionPoint = null;
             Guid tempGuid = new Guid(new byte[] {150,7,194,67,78,59,181,65,178,118,30,191,106,152,8,65 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint) tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         public event _ITraceEvents_LogEventHandler Log
