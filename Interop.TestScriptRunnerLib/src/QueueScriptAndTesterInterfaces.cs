@@ -5,7 +5,7 @@ namespace TestScriptRunnerLib
 
 
 	/// <summary>
-	/// TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable) combines the FDual, FNonExtensible and FDispatchable flags. These
+	/// TypeLibType combines the FDual, FNonExtensible and FDispatchable flags. These
 	/// interfaces can therefore be called both through the vtable and through IDispatch by DispId.
 	/// The same value is used on every interface in this file.
 	/// </summary>
